@@ -1,0 +1,9 @@
+using DbEntity;
+using DbEntity.Models;
+
+namespace CommService
+{
+    public class EleGroupService
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Com.DalleVel.Security
+{
+	public enum CipherDirection {
+		Encryption,
+		Decryption
+	}
+}

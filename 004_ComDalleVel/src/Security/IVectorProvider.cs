@@ -1,0 +1,6 @@
+namespace Com.DalleVel.Security
+{
+	public interface IVectorProvider {
+		void GetVector(uint ordinal, byte[] output);
+	}
+}

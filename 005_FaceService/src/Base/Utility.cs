@@ -1,0 +1,11 @@
+using FaceId;
+using FaceService.Models;
+using Newtonsoft.Json;
+using System.Security.Cryptography;
+
+namespace FaceService.Base
+{
+    internal class Utility
+    {
+    }
+}

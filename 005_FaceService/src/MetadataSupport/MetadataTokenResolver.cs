@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace MetadataSupport;
+
+internal class MetadataTokenResolver
+{
+	internal static ModuleHandle module = typeof(MetadataTokenResolver).Assembly.GetModules()[0]
+		.ModuleHandle;
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static RuntimeTypeHandle ResolveTypeHandle(int token)
+	{
+		return module.GetRuntimeTypeHandleFromMetadataToken(token);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static RuntimeFieldHandle ResolveFieldHandle(int token)
+	{
+		return module.GetRuntimeFieldHandleFromMetadataToken(token);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public MetadataTokenResolver()
+	{
+	}
+}

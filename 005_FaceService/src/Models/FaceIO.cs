@@ -1,0 +1,7 @@
+namespace FaceService.Models
+{
+    public class FaceIO
+    {
+        public int ContinueSeconds { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace FaceService.Models
+{
+    public class HPersonModel
+    {
+        public string result { get; }
+        public string reason { get; set; }
+        public string command { get; }
+        public string id { get; set; }
+        public string name { get; set; }
+        public string capturejpg { get; set; }
+        public string[] face_data { get; set; }
+        public string userType { get; }
+        public string job_num { get; set; }
+        public string recogPermission { get; }
+        public string icCard { get; set; }
+        public string throughStartTime { get; set; }
+        public string throughFinisthTime { get; set; }
+        public string accessCard { get; set; }
+        public string tag { get; set; }
+    }
+}

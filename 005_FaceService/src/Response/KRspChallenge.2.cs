@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace FaceService.Response
+{
+    public class KRspChallenge : KOpret
+    {
+       
+    }
+
+}

@@ -1,0 +1,10 @@
+using FaceService.Models;
+
+namespace FaceService.Response
+{
+
+    public class RspFaceVolume : UFaceResult
+    {
+        public VolumeModel data { get; set; }
+    }
+}

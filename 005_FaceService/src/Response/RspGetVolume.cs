@@ -1,0 +1,9 @@
+using FaceService.Models;
+
+namespace FaceService.Response
+{
+    public class RspGetVolume : UFaceResult
+    {
+        public VolumeModel data { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using FaceService.Models;
+
+namespace FaceService.Response
+{
+    public class RspSetNetwork : UFaceResult
+    {
+        public UFaceNetwork data { get; set; }
+    }
+
+}

@@ -1,0 +1,53 @@
+using System.Runtime.CompilerServices;
+
+namespace OnlineService.Request
+{
+    public class ReqCardApply : IRequest<OnlineService.Response.RspCardApply>
+    {
+        public string Method
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+        }
+
+        public string Service
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+        }
+
+        public int xqId
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public int dt_number
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public int num
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ReqCardApply()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ReqCardApply(int XqId, int DtNo, int Cunt)
+        {
+        }
+    }
+}

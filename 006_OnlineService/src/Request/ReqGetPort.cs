@@ -1,0 +1,11 @@
+using OnlineService.Response;
+
+namespace OnlineService.Request
+{
+    public class ReqGetPort : BaseRequest, IRequest<RspGetPort>
+    {
+        public string Service => "OnlineService.getPort";
+
+        public int xqId { get; set; }
+    }
+}

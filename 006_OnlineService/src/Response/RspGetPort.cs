@@ -1,0 +1,30 @@
+namespace OnlineService.Response
+{
+    public class RspGetPort : BaseResponse
+    {
+        private SectorInfo data;
+
+        /// <summary>
+        /// 用例实体列表
+        /// </summary>
+        public SectorInfo Data
+        {
+            get { return this.data; }
+            set { this.data = value; }
+        }
+    }
+
+    public class PortInfo : ResponseData
+    {
+        private string port;
+
+        /// <summary>
+        /// 公网端口
+        /// </summary>
+        public string duankou
+        {
+            get { return this.port; }
+            set { this.port = value; }
+        }
+    }
+}

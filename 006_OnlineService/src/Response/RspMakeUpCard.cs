@@ -1,0 +1,6 @@
+namespace OnlineService.Response
+{
+    public class RspMakeUpCard : BaseResponse
+    {
+    }
+}
