@@ -22,12 +22,12 @@ namespace CommService
         public void WriteOpSysLog(string title, string content, string user, string remark = "")
         {
             EleOperationEntity entity = new EleOperationEntity();
-            entity.Type = 0;
+            entity.OpType = 0;
             entity.Title = title;
             entity.Content = content;
             entity.Remark = remark;
-            entity.Operator = user;
-            entity.OpTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            entity.OpUser = user;
+            entity.AddTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             this.Insert(entity);
         }
         /// <summary>
@@ -41,12 +41,12 @@ namespace CommService
         public void WriteOpSysLog(string title, string content, string user, int type, string remark = "")
         {
             EleOperationEntity entity = new EleOperationEntity();
-            entity.Type = type;
+            entity.OpType = type;
             entity.Title = title;
             entity.Content = content;
             entity.Remark = remark;
-            entity.Operator = user;
-            entity.OpTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            entity.OpUser = user;
+            entity.AddTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             this.Insert(entity);
         }
 
@@ -59,7 +59,7 @@ namespace CommService
         {
             using (DbSupport supp = new DbSupport())
             {
-                return supp.Table<EleOperationEntity>().Where(p => p.Type == type && p.Content == content).FirstOrDefault()==null;
+                return supp.Table<EleOperationEntity>().Where(p => p.OpType == type && p.Content == content).FirstOrDefault()==null;
             }
         }
 
@@ -72,7 +72,7 @@ namespace CommService
         {
             using (DbSupport supp = new DbSupport())
             {
-                return supp.Table<EleOperationEntity>().Where(p => p.Type == type && p.Content==content).FirstOrDefault();
+                return supp.Table<EleOperationEntity>().Where(p => p.OpType == type && p.Content==content).FirstOrDefault();
             }
         }
 

@@ -45,5 +45,17 @@ namespace CommService.Models
         public string AddTime { get; set; }
 
         public string Remark { get; set; }
+
+        public int EleNum { get; set; }
+
+        public int Type { get; set; }
+
+        public string Start { get; set; }
+
+        public string End { get; set; }
+
+        public string CardNum { get; set; }
+
+        public int Status { get; set; }
     }
 }

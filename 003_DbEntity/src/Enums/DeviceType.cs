@@ -80,6 +80,17 @@ namespace DbEntity.Enums
         /// 移动设备
         /// </summary>
         [Description("ENUM_DEVICE_MOBILE")]
-        ENUM_DEVICE_MOBILE = 21
+        ENUM_DEVICE_MOBILE = 21,
+        /// <summary>
+        /// 电梯默认接入的终端类型（EleDeviceEntity(int) 使用）
+        /// </summary>
+        PC,
+        浏览器,
+        APP,
+        业务服务器,
+        安全服务器,
+        WebSocket,
+        SUBScriber,
+        智能召唤
     }
 }

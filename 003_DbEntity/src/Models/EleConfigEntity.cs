@@ -19,6 +19,11 @@ namespace DbEntity.Models
         /// 值
         /// </summary>
         public string Val { get; set; }
+
+        /// <summary>
+        /// 参数类别，0 为单键值
+        /// </summary>
+        public int KeyType { get; set; }
         
 
         /// <summary>
@@ -38,7 +43,8 @@ namespace DbEntity.Models
 
         public EleConfigEntity(string Key,string Val)
         {
-
+            this.Key = Key;
+            this.Val = Val;
         }
 
         /// <summary>

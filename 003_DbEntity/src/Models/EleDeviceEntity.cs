@@ -12,7 +12,10 @@ namespace DbEntity.Models
         /// <summary>
         /// 电梯号
         /// </summary>
-        public int Elevator { get; set; }
+        public int EleNum { get; set; }
+
+        [CustomerAttribute.CreateSqlIgnore]
+        public int Elevator { get => EleNum; set => EleNum = value; }
 
         public int[] EleArr { get; set; }
 
@@ -21,7 +24,10 @@ namespace DbEntity.Models
         /// </summary>
         public string Name { get; set; }
 
-        public int Type { get; set; }
+        public int DvcType { get; set; }
+
+        [CustomerAttribute.CreateSqlIgnore]
+        public int Type { get => DvcType; set => DvcType = value; }
 
         public int[] Types { get; set; }
 
@@ -43,7 +49,10 @@ namespace DbEntity.Models
         /// <summary>
         /// 链接密钥
         /// </summary>
-        public string ConnKey { get; set; }
+        public string Key { get; set; }
+
+        [CustomerAttribute.CreateSqlIgnore]
+        public string ConnKey { get => Key; set => Key = value; }
 
         /// <summary>
         /// 用户名

@@ -12,7 +12,7 @@ namespace DbEntity.Models
 
         public EleFaceEntity(int id)
         {
-
+            Id = id;
         }
 
         private int _id;

@@ -12,7 +12,7 @@ namespace DbEntity.Models
 
         public EleFingerEntity(int id)
         {
-
+            Id = id;
         }
 
         private int _id;

@@ -61,7 +61,7 @@ namespace DbEntity.Models
 
         public EleGroupEntity(int Id)
         {
-
+            this.Id = Id;
         }
     }
 }

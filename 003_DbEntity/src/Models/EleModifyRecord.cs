@@ -50,7 +50,7 @@ namespace DbEntity.Models
 
         public EleModifyRecord(string key)
         {
-
+            CustomKey = key;
         }
 
         /// <summary>
@@ -58,7 +58,8 @@ namespace DbEntity.Models
         /// </summary>
         public EleModifyRecord(EleCardEntity entity, int type)
         {
-
+            CustomKey = entity.CardSnCode;
+            ModifyType = type;
         }
     }
 }

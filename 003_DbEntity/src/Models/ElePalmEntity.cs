@@ -122,6 +122,7 @@ namespace DbEntity.Models
 
         public ElePalmEntity(int id)
         {
+            Id = id;
         }
     }
 }

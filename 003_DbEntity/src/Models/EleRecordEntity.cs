@@ -113,6 +113,51 @@ namespace DbEntity.Models
         /// </summary>
         public string Remark { get; set; }
 
+        /// <summary>
+        /// 刷卡时间
+        /// </summary>
+        public string DTime { get; set; }
+
+        /// <summary>
+        /// 卡号
+        /// </summary>
+        public string CardNum { get; set; }
+
+        /// <summary>
+        /// 描述
+        /// </summary>
+        public string Describe { get; set; }
+
+        /// <summary>
+        /// 进出方向
+        /// </summary>
+        public int InOut { get; set; }
+
+        /// <summary>
+        /// 电梯号
+        /// </summary>
+        public int EleNum { get; set; }
+
+        /// <summary>
+        /// 刷卡楼层
+        /// </summary>
+        public string Floor { get; set; }
+
+        /// <summary>
+        /// 记录类型
+        /// </summary>
+        public int DTypes { get; set; }
+
+        /// <summary>
+        /// 通行状态
+        /// </summary>
+        public int ElePass { get; set; }
+
+        /// <summary>
+        /// 是否已通行
+        /// </summary>
+        public int EleIsPass { get; set; }
+
         public EleRecordEntity()
         {
 
@@ -121,12 +166,14 @@ namespace DbEntity.Models
 
         public EleRecordEntity(int rid , int type = 0)
         {
-
+            Rid = rid.ToString();
+            DTypes = type;
         }
 
         public EleRecordEntity(string rid , int type = 0)
         {
-
+            Rid = rid;
+            DTypes = type;
         }
     }
 }

@@ -19,6 +19,10 @@ namespace DbEntity.Models
         public int VerifyState { get; set; }
         public string CreateTime { get; set; }
         public string Remark { get; set; }
+        public int EleNum { get; set; }
+        public string DvcMac { get; set; }
+        public int Status { get; set; }
+        public string EleTime { get; set; }
 
         public EleReportRecord()
         {
@@ -27,7 +31,7 @@ namespace DbEntity.Models
 
         public EleReportRecord(int id)
         {
-
+            Id = id;
         }
     }
 }

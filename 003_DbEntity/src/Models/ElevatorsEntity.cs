@@ -64,6 +64,16 @@ namespace DbEntity.Models
         /// </summary>
         public string FloorAlias { get; set; }
 
+        /// <summary>
+        /// 楼栋号
+        /// </summary>
+        public string EleNum { get; set; }
+
+        /// <summary>
+        /// 控制器IP
+        /// </summary>
+        public string Ip { get; set; }
+
         private string _DynText { get; set; }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace DbEntity.Models
 
         public FingerPurviewEntity(int fid)
         {
-
+            FId = fid;
         }
     }
 }
