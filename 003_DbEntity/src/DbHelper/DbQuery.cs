@@ -204,7 +204,8 @@ namespace DbEntity.DbHelper
             }
             if (e is MethodCallExpression call && call.Method.Name == "Contains")
             {
-                Expression list = call.Object ?? call.Arguments[0];
+                Expression list = Strip(call.Object ?? call.Arguments[0]);
+                if (list is MethodCallExpression span && span.Method.Name == "op_Implicit") list = span.Arguments[0];
                 Expression item = Strip(call.Arguments[call.Object == null ? 1 : 0]);
                 var names = new List<string>();
                 foreach (object v in (IEnumerable)Evaluate(list)) names.Add(Value(v));

@@ -4,6 +4,8 @@ namespace RemotelyService.Models
 {
 	public class ResultInfo<T>
 	{
+		public int Code { get; set; }
+
 		private int _result;
 
 		private bool _success = true;
