@@ -175,6 +175,14 @@ namespace DbEntity
             }
         }
 
+        /// <summary>
+        /// 执行查询语句，{Name} 或 @Name 绑定为 param 的同名属性
+        /// </summary>
+        public List<T> Query<T>(string sql, object param)
+        {
+            return Conn.Query<T>(Regex.Replace(sql, @"\{(\w+)\}", "@$1"), param, Tran).ToList();
+        }
+
         public bool ExistsTable(string table)
         {
             return Conn.ExecuteScalar<long>("SELECT count(*) FROM sqlite_master WHERE type='table' AND name=@table;", new { table }, Tran) > 0;

@@ -1,5 +1,8 @@
+using DbEntity;
 using DbEntity.Models;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 
 namespace MelviLor.Services
@@ -15,7 +18,10 @@ namespace MelviLor.Services
         /// </summary>
         public List<ElePermissionEntity> GetAll()
         {
-            return null;
+            using (DbSupport supp = new DbSupport())
+            {
+                return supp.Table<ElePermissionEntity>().OrderBy("Sort").ToList();
+            }
         }
         /// <summary>
         /// 获取目录权限信息
@@ -23,7 +29,11 @@ namespace MelviLor.Services
         /// <param name="Ids">ID 列表</param>
         public List<ElePermissionEntity> GetAll(string Ids)
         {
-            return null;
+            int[] ids = Ids.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+            using (DbSupport supp = new DbSupport())
+            {
+                return supp.Table<ElePermissionEntity>().Where(p => ids.Contains(p.Id)).OrderBy("Sort").ToList();
+            }
         }
         #endregion
     }
