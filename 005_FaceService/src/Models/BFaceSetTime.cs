@@ -6,7 +6,7 @@ namespace FaceService.Models
     {
 
         public BFaceSetTime() { }
-        public BFaceSetTime(int mode, string datetime) { }
+        public BFaceSetTime(int mode, string datetime) { TimeMode = mode; LocalTime = datetime; }
         public int TimeMode { get; set; }
         public string LocalTime { get; set; }
     }

@@ -13,7 +13,7 @@ namespace FaceService.Models
     {
         public DeletePara() { }
 
-        public DeletePara(string Id) { }
+        public DeletePara(string Id) { id = Id; }
 
         public string result { get { return "IDCheck"; } }
 

@@ -8,7 +8,7 @@ namespace FaceService.Request
     /// <summary>
     /// 获取设备信息
     /// </summary>
-    public class ReqGetInfo : IUFaceRequest<RspGetDeviceInfo>
+    public class ReqGetInfo : IUFaceRequest<RspDevInfo>
     {
         public string Url { get; } = "/api/v1/system/get_info";
         public string Method { get; } = "GET";
@@ -18,7 +18,7 @@ namespace FaceService.Request
     /// <summary>
     /// 获取配置参数
     /// </summary>
-    public class ReqGetConfig : IUFaceRequest<RspGetConfig>
+    public class ReqGetConfig : IUFaceRequest<RspDevConfig>
     {
         public string Url { get; set; } = "/api/v1/system/get_config";
         public string Method { get; set; } = "GET";
@@ -162,7 +162,7 @@ namespace FaceService.Request
 
         public ReqSetVolume(string pwd)
         {
-
+            pass = pwd;
         }
 
     }
@@ -180,7 +180,7 @@ namespace FaceService.Request
 
         public UVolumeConfig(int volume)
         {
-
+            audioVolume = volume;
         }
     }
 
@@ -200,7 +200,8 @@ namespace FaceService.Request
 
         public ReqSystemSwitch(string pwd, int state)
         {
-
+            this.pass = pwd;
+            this.state = state;
         }
 
     }

@@ -26,6 +26,7 @@ namespace FaceService.Request
 
 		public ReqFaceRecords(string pwd)
 		{
+			this.pass = pwd;
 		}
 
 		public string Url

@@ -32,7 +32,7 @@ namespace FaceService.Request
 
         public ReqUpdateScreen() { }
 
-        public ReqUpdateScreen(string pwd) { }
+        public ReqUpdateScreen(string pwd) { pass = pwd; }
 
     }
 }

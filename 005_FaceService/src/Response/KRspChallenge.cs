@@ -1,9 +1,10 @@
 using FaceService.Models;
+using Newtonsoft.Json;
 using System.Runtime;
 
 namespace FaceService.Response
 {
-    public class KRspChallenge : KFaceResult
+    public partial class KRspChallenge : KOpret
     {
         private KChallenge _data;
 

@@ -9,7 +9,7 @@ namespace OnlineService.Request
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-        }
+        } = "OnlineService.addZhiwen";
 
         public int xqId
         {
@@ -107,6 +107,7 @@ namespace OnlineService.Request
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ReqAddZhiwen(int xqid)
         {
+            xqId = xqid;
         }
     }
 }

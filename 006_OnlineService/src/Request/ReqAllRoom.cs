@@ -9,7 +9,7 @@ namespace OnlineService.Request
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-        }
+        } = "OnlineService.getAllRoom";
 
         public int xqId
         {

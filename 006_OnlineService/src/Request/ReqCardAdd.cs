@@ -8,7 +8,7 @@ namespace OnlineService.Request
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-        }
+        } = "OnlineService.cardAdd";
 
         public int xqId
         {

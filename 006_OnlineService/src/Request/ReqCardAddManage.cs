@@ -9,7 +9,7 @@ namespace OnlineService.Request
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-        }
+        } = "OnlineService.cardAddManage";
 
         public int xqId
         {

@@ -8,13 +8,13 @@ namespace OnlineService.Request
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-        }
+        } = "POST JSON";
 
         public string Service
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-        }
+        } = "OnlineService.cardApply";
 
         public int xqId
         {
@@ -48,6 +48,9 @@ namespace OnlineService.Request
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ReqCardApply(int XqId, int DtNo, int Cunt)
         {
+            xqId = XqId;
+            dt_number = DtNo;
+            num = Cunt;
         }
     }
 }

@@ -2,12 +2,12 @@ namespace OnlineService.Response
 {
     public class RspGetPort : BaseResponse
     {
-        private SectorInfo data;
+        private PortInfo data;
 
         /// <summary>
         /// 用例实体列表
         /// </summary>
-        public SectorInfo Data
+        public PortInfo Data
         {
             get { return this.data; }
             set { this.data = value; }

@@ -1,0 +1,9 @@
+namespace OnlineService.Response
+{
+    /// <summary>
+    /// 获取全部房间的响应
+    /// </summary>
+    public class RspAllRoom : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace OnlineService.Response
+{
+    /// <summary>
+    /// 获取卡信息的响应
+    /// </summary>
+    public class RspCardInfo : BaseResponse
+    {
+    }
+}
