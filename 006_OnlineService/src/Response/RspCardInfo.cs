@@ -5,5 +5,6 @@ namespace OnlineService.Response
     /// </summary>
     public class RspCardInfo : BaseResponse
     {
+        public CardListResult Data { get; set; }
     }
 }
