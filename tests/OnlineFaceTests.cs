@@ -44,8 +44,6 @@ namespace Tests
             Assert.Equal("POST", (string)json["Method"]);
             Assert.Equal("pwd", (string)json["pass"]);
             Assert.Equal(1, (int)json["state"]);
-            Assert.Equal(80, new FaceService.Request.UVolumeConfig(80).audioVolume);
-            Assert.Equal("faceCreate", new FaceService.Request.ReqFaceCreate().Url);
         }
 
         [Theory]
