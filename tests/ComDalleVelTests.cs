@@ -90,6 +90,21 @@ namespace Tests
             var dec = Make(CipherDirection.Decryption, CipherMode.CBC);
             Assert.False(dec.TransformFinalBlock(ct, 0, ct.Length, new List<byte>()));
             Assert.Throws<CryptographicException>(() => dec.TransformFinalBlock(ct, 0, ct.Length));
+            // The failed message does not spill into the next one.
+            byte[] good = Make(CipherDirection.Encryption, CipherMode.CBC).TransformFinalBlock(Bytes(20), 0, 20);
+            Assert.Equal(Bytes(20), dec.TransformFinalBlock(good, 0, good.Length));
+        }
+
+        [Fact]
+        public void EmptyFinalCall_StartsFreshMessage()
+        {
+            var enc = Make(CipherDirection.Encryption, CipherMode.CBC);
+            enc.TransformFinalBlock(Bytes(21), 0, 21, new List<byte>());
+            var empty = new List<byte>();
+            Assert.True(enc.TransformFinalBlock(null, 0, 0, empty));
+            var fresh = new List<byte>();
+            Make(CipherDirection.Encryption, CipherMode.CBC).TransformFinalBlock(null, 0, 0, fresh);
+            Assert.Equal(fresh, empty);
         }
 
         [Fact]

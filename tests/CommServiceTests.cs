@@ -5,6 +5,7 @@ using DbEntity.Models;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Tests
@@ -97,6 +98,16 @@ namespace Tests
                 Assert.True(supp.Delete("DvcRestart", "EleTime", "DESC", 1));
             }
             Assert.Null(rep.Query(first.Id));
+            // Deleting one device's reports keeps its newest 100 and leaves other devices' reports.
+            using (var supp = new DbSupport())
+            {
+                supp.Insert(Enumerable.Range(0, 101).Select(i => new EleReportRecord { DvcMac = "BB", InsideNumber = 3, EleTime = $"2026-02-{i:000}" }).ToList());
+            }
+            Assert.True(rep.Delete("BB", "3"));
+            Assert.Single(rep.Query(new EleReportRecord { DvcMac = "AA" }));
+            var left = rep.Query(new EleReportRecord { DvcMac = "BB" });
+            Assert.Equal(100, left.Count);
+            Assert.Equal("2026-02-001", left[99].EleTime);
         }
 
         [Fact]

@@ -23,6 +23,7 @@ namespace Tests
             Assert.Equal("ReqAddZhiwen", (string)json["Method"]);
             Assert.StartsWith("OnlineService.", (string)json["Service"]);
             Assert.Equal(7, (int)json["xqId"]);
+            Assert.Equal("OnlineService.updateZhiwen", new ReqUpdateZhiwen().Service);
         }
 
         [Fact]
@@ -44,6 +45,7 @@ namespace Tests
             Assert.Equal("POST", (string)json["Method"]);
             Assert.Equal("pwd", (string)json["pass"]);
             Assert.Equal(1, (int)json["state"]);
+            Assert.Equal("pwd", new FaceService.Request.ReqFaceRecords("pwd").pass);
         }
 
         [Theory]
@@ -54,6 +56,18 @@ namespace Tests
             var rsp = JsonConvert.DeserializeObject<KRspChallenge>(body);
             Assert.Equal(success, rsp.success);
             Assert.IsAssignableFrom<KFaceResult>(rsp);
+        }
+
+        [Fact]
+        public void FaceRecordAndPersonMessagesKeepTheirValues()
+        {
+            var rec = JsonConvert.DeserializeObject<HFaceRecord>("{\"RETURN\":\"error\",\"PARAM\":{\"result\":\"error\",\"command\":\"ReadError\"}}");
+            Assert.Equal("error", rec.RETURN);
+            Assert.Equal("error", rec.PARAM.result);
+            Assert.Equal("ReadError", rec.PARAM.command);
+            Assert.False(JsonConvert.DeserializeObject<HFaceRecordResponse>("{\"SUCCESS\":false}").SUCCESS);
+            var person = JsonConvert.DeserializeObject<HPersonModel>("{\"result\":\"ok\",\"command\":\"SetPerson\",\"userType\":\"2\",\"recogPermission\":\"1\"}");
+            Assert.Equal(new[] { "ok", "SetPerson", "2", "1" }, new[] { person.result, person.command, person.userType, person.recogPermission });
         }
     }
 }

@@ -6,7 +6,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -82,7 +86,29 @@ namespace Tests
         {
             var rsp = new RemoteClient($"127.0.0.1:{FreePort()}").Execute(new ReqDeviceInfo(_pwd), timeout: 3000);
             Assert.Equal(-1, rsp.Code);
+            Assert.False(rsp.Success);
             Assert.False(string.IsNullOrEmpty(rsp.Msg));
+        }
+
+        [Fact]
+        public void Tls_UntrustedCertificate_IsRefused()
+        {
+            using var rsa = RSA.Create(2048);
+            using var cert = new CertificateRequest("CN=127.0.0.1", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+                .CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Task.Run(() =>
+            {
+                using var ssl = new SslStream(l.AcceptTcpClient().GetStream());
+                ssl.AuthenticateAsServer(cert);
+                var reader = new StreamReader(ssl);
+                while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                ssl.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 10\r\nConnection: close\r\n\r\n{\"Code\":0}"));
+            });
+            var rsp = new RemoteClient($"127.0.0.1:{((IPEndPoint)l.LocalEndpoint).Port}").Execute(new ReqDeviceInfo(_pwd), tls: true, timeout: 3000);
+            l.Stop();
+            Assert.Equal(-1, rsp.Code);
         }
 
         [Fact]

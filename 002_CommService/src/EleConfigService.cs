@@ -22,6 +22,7 @@ namespace CommService
                 catch
                 {
                     supp.RollbackTransaction();
+                    throw;
                 }
             }
         }
@@ -42,6 +43,7 @@ namespace CommService
                 catch
                 {
                     supp.RollbackTransaction();
+                    throw;
                 }
             }
         }

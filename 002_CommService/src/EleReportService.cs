@@ -95,7 +95,7 @@ namespace CommService
         {
             using (DbSupport supp = new DbSupport())
             {
-                return supp.Delete("DvcRestart", "EleTime", "DESC", 100);
+                return supp.Delete("DvcRestart", "EleTime", "DESC", 100, "DvcMac={0} and InsideNumber={1}", Mac, InsideNum);
             }
         }
         /// <summary>

@@ -148,12 +148,12 @@ namespace DbEntity
         }
 
         /// <summary>
-        /// 删除表中除按 orderField 排序后前 keep 条以外的记录
+        /// 删除表中满足 where（{0}、{1}… 绑定 args）的记录里，除按 orderField 排序后前 keep 条以外的记录
         /// </summary>
-        public bool Delete(string table, string orderField, string order, int keep)
+        public bool Delete(string table, string orderField, string order, int keep, string where = "1=1", params object[] args)
         {
             string dir = string.Equals(order, "ASC", StringComparison.OrdinalIgnoreCase) ? "ASC" : "DESC";
-            return Excute($"DELETE FROM {Quote(table)} WHERE rowid NOT IN (SELECT rowid FROM {Quote(table)} ORDER BY {Quote(orderField)} {dir} LIMIT {{0}});", keep);
+            return Excute($"DELETE FROM {Quote(table)} WHERE {where} AND rowid NOT IN (SELECT rowid FROM {Quote(table)} WHERE {where} ORDER BY {Quote(orderField)} {dir} LIMIT {{{args.Length}}});", args.Append(keep).ToArray());
         }
 
         /// <summary>

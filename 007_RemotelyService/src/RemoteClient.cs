@@ -46,7 +46,7 @@ namespace RemotelyService
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ResultInfo<T> Execute<T>(IRequest<T> request, bool tls = false, int timeout = 15000) where T : class, new()
         {
-            if (request == null) return new ResultInfo<T> { Code = -1, Msg = "请求不能为空" };
+            if (request == null) return new ResultInfo<T> { Code = -1, Success = false, Msg = "请求不能为空" };
 
             string resultMsg = string.Empty;
 
@@ -91,20 +91,20 @@ namespace RemotelyService
 
                         break;
                     default:
-                        return new ResultInfo<T>() { Code = -1, Msg = "请求类型不支持" };
+                        return new ResultInfo<T>() { Code = -1, Success = false, Msg = "请求类型不支持" };
                 }
 
-                HttpWebResponse httpResponse = (HttpWebResponse)httpRequest.GetResponse();
+                using HttpWebResponse httpResponse = (HttpWebResponse)httpRequest.GetResponse();
 
-                Stream responseStream = httpResponse.GetResponseStream();  //创建输出流
-                StreamReader streamReader = new StreamReader(responseStream, Encoding.UTF8);  //创建读取流
+                using Stream responseStream = httpResponse.GetResponseStream();  //创建输出流
+                using StreamReader streamReader = new StreamReader(responseStream, Encoding.UTF8);  //创建读取流
                 resultMsg = streamReader.ReadToEnd();      //读取内容
 
 
                 return JsonConvert.DeserializeObject<ResultInfo<T>>(resultMsg);
 
             }
-            catch (Exception ex) { return new ResultInfo<T>() { Code = -1, Msg = ex.Message }; }
+            catch (Exception ex) { return new ResultInfo<T>() { Code = -1, Success = false, Msg = ex.Message }; }
         }
 
         #region private method
@@ -169,7 +169,7 @@ namespace RemotelyService
         private static bool AcceptCertificate(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate,
                 System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors rrors)
         {
-            return true;
+            return rrors == SslPolicyErrors.None;
         }
         #endregion
     }

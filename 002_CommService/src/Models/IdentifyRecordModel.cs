@@ -24,7 +24,7 @@ namespace CommService.Models
 
         public string PassType { get; set; }
 
-        public string IdentifyType { get; }
+        public string IdentifyType { get; set; }
 
         public int[] DeviceTypes { get; set; }
 

@@ -286,8 +286,6 @@ namespace Com.DalleVel.Security
 		{
 			// Initialize must have succeeded first.
 			if (!mIsReady) throw new UnauthorizedAccessException();
-			// A null or empty input adds nothing and leaves state as it is.
-			if (input == null || count <= 0) return;
 			// At the start of each message the working vector is restored from the stored one and
 			// the counter restarts at zero. This lets one instance process several messages with
 			// the same vector.
@@ -304,6 +302,8 @@ namespace Com.DalleVel.Security
 				}
 				mIsHomeBlock = false;
 			}
+			// A null or empty input adds nothing; past the start of a message it leaves state as it is.
+			if (input == null || count <= 0) return;
 			int shift = mBlockSizeInBytes - mRemainderBytes;
 			// A pending partial block is completed only when enough input arrives. For modes
 			// numbered below 100 that means filling one block. For modes numbered 100 or above,
@@ -619,6 +619,8 @@ namespace Com.DalleVel.Security
 			// 32.
 			byte[] outputBuffer = new byte[((mRemainderBytes + inputCount) / mBlockSizeInBytes + 1) * mBlockSizeInBytes];
 			int outputOffset = TransformBlock(inputBuffer, inputOffset, inputCount, outputBuffer, 0);
+			// Whatever the result, even a thrown failure, the next call starts a new message.
+			mIsHomeBlock = true;
 			if (mMode == CipherMode.CFB || mMode == CipherMode.OFB || mMode == CipherMode.CTR || (int)mMode >= 100)
 			{
 				if ((int)mMode >= 100 && mRemainderBytes <= mBlockSizeInBytes)
@@ -734,7 +736,6 @@ namespace Com.DalleVel.Security
 						break;
 				}
 			}
-			mIsHomeBlock = true;
 			if (outputOffset < outputBuffer.Length)
 				Array.Resize(ref outputBuffer, outputOffset);
 			return outputBuffer;

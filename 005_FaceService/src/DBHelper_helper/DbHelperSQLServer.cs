@@ -10,6 +10,7 @@ namespace DBHelper_helper
     /// </summary>
     public class DbHelperSQLServer
     {
+        [System.ThreadStatic]
         private static SqlConnection conn;
         public static string Conn { get; set; }
         public static void InitSqlServer()
@@ -17,6 +18,7 @@ namespace DBHelper_helper
             #region 定义数据库连接(记得在配置文件中，添加连接数据库连接字符串)
 
             //共功能选择
+            conn?.Dispose();
             conn = new SqlConnection(ConfigurationManager.ConnectionStrings["conn"].ConnectionString);//KJ数据库
 
             #endregion

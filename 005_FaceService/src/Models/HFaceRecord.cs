@@ -9,14 +9,14 @@ namespace FaceService.Models
         /// 取回消息的类型标志： 记录结果（recordResult)、
         /// 事件结果（eventResult）、无记录（noRecord）、错误（error）
         /// </summary>
-        public string RETURN { get; } = "noRecord";
+        public string RETURN { get; set; } = "noRecord";
 
         public RecordRead PARAM { get; set; }
     }
 
     public class RecordRead
     {
-        public string result { get; }
+        public string result { get; set; }
 
         public string reason { get; set; } = "No record";
         /// <summary>
@@ -25,7 +25,7 @@ namespace FaceService.Models
         /// 当拉取回的消息为 “错误（error）”时，取回的
         /// 命令 command＝“ReadError”
         /// </summary>
-        public string command { get; }
+        public string command { get; set; }
 
         public string start_time { get; set; } = null;
 
@@ -39,7 +39,7 @@ namespace FaceService.Models
 
         public RecordData PARAM { get; set; }
 
-        public bool SUCCESS { get; } = true;
+        public bool SUCCESS { get; set; } = true;
     }
 
     public class RecordData

@@ -5,7 +5,7 @@ namespace OnlineService.Request
     /// <summary>
     /// 删除指纹
     /// </summary>
-    public class ReqDelZhiwen : BaseRequest, IRequest<RspAddZhiwen>
+    public class ReqDelZhiwen : BaseRequest, IRequest<RspDelZhiwen>
     {
         public string Service => "OnlineService.delZhiwen";
         public int xqId { get; set; }

@@ -11,7 +11,7 @@ namespace OnlineService.Request
         string featureStr_;
         int isZWOL_;
 
-        public string Service => "SetSectorPwd";
+        public string Service => "OnlineService.updateZhiwen";
 
         public int xqId { get => xqId_; set => xqId_ = value; }
         public int fpNum { get => fpNum_; set => fpNum_ = value; }
