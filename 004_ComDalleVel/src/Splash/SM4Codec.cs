@@ -85,12 +85,12 @@ namespace Com.DalleVel.Splash
                 if (!String.IsNullOrEmpty(value))
                 {
                     byte[] key = SM3.KDF(Encoding.UTF8.GetBytes(value), 32);
+                    byte[] cipherKey = new byte[16];
+                    Array.Copy(key, 0, cipherKey, 0, 16);
                     byte[] iv = new byte[16];
-                    Array.Copy(key, 0, iv, 0, 16);
-                    byte[] mk = new byte[16];
-                    Array.Copy(key, 16, mk, 0, 16);
-                    Encoder.Initialize(iv, mk);
-                    Decoder.Initialize(iv, mk);
+                    Array.Copy(key, 16, iv, 0, 16);
+                    Encoder.Initialize(cipherKey, iv);
+                    Decoder.Initialize(cipherKey, iv);
                 }
             }
         }
