@@ -167,9 +167,9 @@ namespace RemotelyService
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool AcceptCertificate(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate,
-                System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors rrors)
+                System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors errors)
         {
-            return rrors == SslPolicyErrors.None;
+            return errors == SslPolicyErrors.None;
         }
         #endregion
     }
