@@ -90,10 +90,10 @@ namespace Com.DalleVel.Security
 			}
 			// CFB and OFB only ever encrypt the feedback register, so they need the encryption key
 			// schedule in both directions.
-			bool rets = (mDirection == CipherDirection.Encryption || 
+			bool keySet = (mDirection == CipherDirection.Encryption || 
 				mMode == CipherMode.CFB || mMode == CipherMode.OFB) ?
 				SetEncryptKey(key) : SetDecryptKey(key);
-			if (!rets) return false;
+			if (!keySet) return false;
 			mIsHomeBlock = true;
 			mIsReady = true;
 			return true;
@@ -381,7 +381,7 @@ namespace Com.DalleVel.Security
 		{
 			if (!mIsReady) throw new UnauthorizedAccessException();
 			TransformBlock(input, offset, count, output);
-			bool retb = true;
+			bool success = true;
 			if (mMode == CipherMode.CFB || mMode == CipherMode.OFB || mMode == CipherMode.CTR || (int)mMode >= 100)
 			{
 				// Ciphertext stealing needs more than one block, so a message of one block or less
@@ -389,7 +389,7 @@ namespace Com.DalleVel.Security
 				// length.
 				if ((int)mMode >= 100 && mRemainderBytes <= mBlockSizeInBytes)
 				{
-					retb = false;
+					success = false;
 				}
 				else if (mRemainderBytes > 0)
 				{
@@ -408,14 +408,14 @@ namespace Com.DalleVel.Security
 				{
 					case PaddingMode.PKCS7:
 						byte ch = (byte) remBytes;
-						int iii = mRemainderBytes;
+						int pos = mRemainderBytes;
 						for (int i = 0; i < remBytes; i++)
-							mInputBuffer[iii++] = ch;
+							mInputBuffer[pos++] = ch;
 						break;
 					case PaddingMode.ANSIX923:
-						int ii = mRemainderBytes;
+						pos = mRemainderBytes;
 						for (int i = 1; i < remBytes; i++)
-							mInputBuffer[ii++] = 0x00;
+							mInputBuffer[pos++] = 0x00;
 						mInputBuffer[mBlockSizeInBytes - 1] = (byte) remBytes;
 						break;
 					case PaddingMode.ISO10126:
@@ -425,19 +425,19 @@ namespace Com.DalleVel.Security
 						break;
 					case PaddingMode.ISO7816:
 						mInputBuffer[mRemainderBytes] = 0x80;
-						int ij = mRemainderBytes + 1;
+						pos = mRemainderBytes + 1;
 						for (int i = 1; i < remBytes; i++)
-							mInputBuffer[ij++] = 0x00;
+							mInputBuffer[pos++] = 0x00;
 						break;
 					case PaddingMode.Zeros:
-						int ix = mRemainderBytes;
+						pos = mRemainderBytes;
 						for (int i = 0; i < remBytes; i++)
-							mInputBuffer[ix++] = 0x00;
+							mInputBuffer[pos++] = 0x00;
 						break;
 					case PaddingMode.None:
 						// Without padding the data must end on a block boundary, and nothing more
 						// is output.
-						if (mRemainderBytes != 0) retb = false;
+						if (mRemainderBytes != 0) success = false;
 						break;
 				}
 				if (mPadding != PaddingMode.None)
@@ -452,7 +452,7 @@ namespace Com.DalleVel.Security
 				// Ciphertext in these modes must be whole blocks.
 				if (mRemainderBytes != 0)
 				{
-					retb = false;
+					success = false;
 				}
 				else
 				{
@@ -463,54 +463,54 @@ namespace Com.DalleVel.Security
 						case PaddingMode.ISO10126:
 							// The last byte gives the pad length, from 1 to the block size. That
 							// many bytes are removed without checking their values.
-							int ij = output.Count - 1;
-							int ax = output[ij];
-							if (ax >= 1 && ax <= mBlockSizeInBytes)
+							int last = output.Count - 1;
+							int padLength = output[last];
+							if (padLength >= 1 && padLength <= mBlockSizeInBytes)
 							{
-								while (ax-- > 0)
-									output.RemoveAt(ij--);
+								while (padLength-- > 0)
+									output.RemoveAt(last--);
 							}
 							else
 							{
-								retb = false;
+								success = false;
 							}
 							break;
 						case PaddingMode.ISO7816:
-							ij = output.Count - 1;
+							last = output.Count - 1;
 
 							byte ch;
-							int ii = 0;
+							int zeros = 0;
 							// Zero bytes are removed up to a 0x80 marker. Any other byte, or no
 							// marker within one block, fails, and bytes already removed stay
 							// removed.
-							for (; ii < mBlockSizeInBytes; ii++)
+							for (; zeros < mBlockSizeInBytes; zeros++)
 							{
-								ch = output[ij];
-								output.RemoveAt(ij--);
+								ch = output[last];
+								output.RemoveAt(last--);
 								if (ch == 0x80)
 								{
 									break;
 								}
 								else if (ch != 0x00)
 								{
-									retb = false;
+									success = false;
 									break;
 								}
 							}
-							if (ii == mBlockSizeInBytes) retb = false;
+							if (zeros == mBlockSizeInBytes) success = false;
 							break;
 						case PaddingMode.Zeros:
-							ij = output.Count - 1;
+							last = output.Count - 1;
 
-							ii = 0;
+							zeros = 0;
 							// Strips up to one block of trailing zeros; it fails if the last byte
 							// is not zero.
-							for (; ii < mBlockSizeInBytes; ii++)
+							for (; zeros < mBlockSizeInBytes; zeros++)
 							{
-								if (output[ij] == 0x00) output.RemoveAt(ij--);
+								if (output[last] == 0x00) output.RemoveAt(last--);
 								else break;
 							}
-							if (ii == 0) retb = false;
+							if (zeros == 0) success = false;
 							break;
 						case PaddingMode.None:
 							break;
@@ -519,7 +519,7 @@ namespace Com.DalleVel.Security
 			}
 			// Whatever the result, the next call starts a new message.
 			mIsHomeBlock = true;
-			return retb;
+			return success;
 		}
 		// Methods
 		/// <summary>
@@ -643,14 +643,14 @@ namespace Com.DalleVel.Security
 				{
 					case PaddingMode.PKCS7:
 						byte ch = (byte)remBytes;
-						int iii = mRemainderBytes;
+						int pos = mRemainderBytes;
 						for (int i = 0; i < remBytes; i++)
-							mInputBuffer[iii++] = ch;
+							mInputBuffer[pos++] = ch;
 						break;
 					case PaddingMode.ANSIX923:
-						int ii = mRemainderBytes;
+						pos = mRemainderBytes;
 						for (int i = 1; i < remBytes; i++)
-							mInputBuffer[ii++] = 0x00;
+							mInputBuffer[pos++] = 0x00;
 						mInputBuffer[mBlockSizeInBytes - 1] = (byte)remBytes;
 						break;
 					case PaddingMode.ISO10126:
@@ -658,14 +658,14 @@ namespace Com.DalleVel.Security
 						break;
 					case PaddingMode.ISO7816:
 						mInputBuffer[mRemainderBytes] = 0x80;
-						int ij = mRemainderBytes + 1;
+						pos = mRemainderBytes + 1;
 						for (int i = 1; i < remBytes; i++)
-							mInputBuffer[ij++] = 0x00;
+							mInputBuffer[pos++] = 0x00;
 						break;
 					case PaddingMode.Zeros:
-						int ix = mRemainderBytes;
+						pos = mRemainderBytes;
 						for (int i = 0; i < remBytes; i++)
-							mInputBuffer[ix++] = 0x00;
+							mInputBuffer[pos++] = 0x00;
 						break;
 					case PaddingMode.None:
 						if (mRemainderBytes != 0) throw new CryptographicException();
@@ -691,10 +691,10 @@ namespace Com.DalleVel.Security
 					case PaddingMode.ISO10126:
 						// Padding is dropped by moving the end offset back; the array is trimmed
 						// below.
-						int ij = outputBuffer[outputOffset - 1];
-						if (ij >= 1 && ij <= mBlockSizeInBytes)
+						int padLength = outputBuffer[outputOffset - 1];
+						if (padLength >= 1 && padLength <= mBlockSizeInBytes)
 						{
-							outputOffset -= ij;
+							outputOffset -= padLength;
 						}
 						else
 						{
@@ -703,8 +703,8 @@ namespace Com.DalleVel.Security
 						break;
 					case PaddingMode.ISO7816:
 						byte ch;
-						int ii = 0;
-						for (; ii < mBlockSizeInBytes; ii++)
+						int zeros = 0;
+						for (; zeros < mBlockSizeInBytes; zeros++)
 						{
 							ch = outputBuffer[--outputOffset];
 							if (ch == 0x80)
@@ -716,11 +716,11 @@ namespace Com.DalleVel.Security
 								throw new CryptographicException();
 							}
 						}
-						if (ii == mBlockSizeInBytes) throw new CryptographicException();
+						if (zeros == mBlockSizeInBytes) throw new CryptographicException();
 						break;
 					case PaddingMode.Zeros:
-						ii = 0;
-						for (; ii < mBlockSizeInBytes; ii++)
+						zeros = 0;
+						for (; zeros < mBlockSizeInBytes; zeros++)
 						{
 							// The offset steps back over zeros and moves forward by one again when
 							// a non-zero byte is found.
@@ -730,7 +730,7 @@ namespace Com.DalleVel.Security
 								break;
 							}
 						}
-						if (ii == 0) throw new CryptographicException();
+						if (zeros == 0) throw new CryptographicException();
 						break;
 					case PaddingMode.None:
 						break;
