@@ -74,8 +74,6 @@ namespace DbEntity.Models
         /// </summary>
         public string Ip { get; set; }
 
-        private string _DynText { get; set; }
-
         /// <summary>
         /// 添加时间
         /// </summary>
@@ -103,10 +101,9 @@ namespace DbEntity.Models
             get
             {
                 if (StartFloor == EndFloor)
-                    _DynText = StartFloor.ToString();
+                    return StartFloor.ToString();
                 else
-                    _DynText = $"{StartFloor}-{EndFloor}";
-                return _DynText;
+                    return $"{StartFloor}-{EndFloor}";
             }
         }
         [CreateSqlIgnore]
