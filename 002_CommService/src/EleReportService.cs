@@ -16,8 +16,7 @@ namespace CommService
         {
             using (DbSupport supp = new DbSupport())
             {
-                int Id = supp.Insert(entity);
-                entity.Id = Id;
+                entity.Id = supp.Insert(entity);
                 return entity;
             }
         }
