@@ -34,8 +34,7 @@ namespace DBHelper_helper
         {
             //连接数据库
             InitSqlServer();
-            T model = conn.QueryFirstOrDefault<T>(sql, p);
-            return model;
+            return conn.QueryFirstOrDefault<T>(sql, p);
         }
         /// <summary>
         /// 查询多个实体
@@ -48,8 +47,7 @@ namespace DBHelper_helper
         {
             //连接数据库
             InitSqlServer();
-            List<T> modeList = conn.Query<T>(sql, p).ToList();
-            return modeList;
+            return conn.Query<T>(sql, p).ToList();
         }
         /// <summary>
         /// 增删改
@@ -60,8 +58,7 @@ namespace DBHelper_helper
         {
             //连接数据库
             InitSqlServer();
-            int result = conn.Execute(sql, p);
-            return result;
+            return conn.Execute(sql, p);
         }
         /// <summary>
         /// 插入或修改
@@ -73,9 +70,7 @@ namespace DBHelper_helper
         {
             //连接数据库
             InitSqlServer();
-            int result = conn.Execute(sql, p);
-
-            return result;
+            return conn.Execute(sql, p);
         }
         /// <summary>
         /// 获取条数
@@ -87,8 +82,7 @@ namespace DBHelper_helper
         {
             //连接数据库
             InitSqlServer();
-            int result = conn.QueryFirstOrDefault<int>(sql, p);
-            return result;
+            return conn.QueryFirstOrDefault<int>(sql, p);
         }
     }
 }
