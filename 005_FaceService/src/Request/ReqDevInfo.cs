@@ -21,7 +21,7 @@ namespace FaceService.Request
         private string password;
 
 
-        public string @pass
+        public string pass
         {
             get { return password; }
             set { password = value; }

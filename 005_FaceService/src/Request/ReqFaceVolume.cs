@@ -17,7 +17,7 @@ namespace FaceService.Request
         public string Method => "POST";
 
         private string password;
-        public string @pass
+        public string pass
         {
             get { return password; }
             set { password = value; }
