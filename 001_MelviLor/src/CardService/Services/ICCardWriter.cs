@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using UtilTools;
 using System.Diagnostics;
+using DbEntity.Enums;
 
 namespace CardService.Services
 {
@@ -109,7 +110,7 @@ namespace CardService.Services
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CheckCardType(byte[] bt, int type)
         {
-            return type == 0 || (bt != null && bt.Length > 0 && bt[0] == type);
+            return type == (int)CardType.ENUM_ALL_TYPE || (bt != null && bt.Length > 0 && bt[0] == type);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -452,7 +453,7 @@ namespace CardService.Services
             foreach (int sector in _sectors)
                 if (!ReadBlock(sector)) { ErrMsg = string.Format("读取扇区{0}失败", sector); return false; }
             (ReadBuff1, ReadBuff2, ReadBuff3, ReadBuff4, ReadBuff5, ReadBuff6) = (ListBuff[0], ListBuff[1], ListBuff[2], ListBuff[3], ListBuff[4], ListBuff[5]);
-            if (IsCountCard && !CheckCardType(2)) { ErrMsg = "该卡不是次卡"; return false; }
+            if (IsCountCard && !CheckCardType((int)CardType.ENUM_CARD_USER_COUNT)) { ErrMsg = "该卡不是次卡"; return false; }
             return true;
         }
 
