@@ -2,9 +2,11 @@ using CardService.Services;
 using Com.DalleVel.Security;
 using Com.DalleVel.Splash;
 using CommService;
+using CommService.Enums;
 using CommService.Models;
 using Controller;
 using DbEntity;
+using DbEntity.Enums;
 using DbEntity.Models;
 using MelviLor.Services;
 using Newtonsoft.Json;
@@ -27,7 +29,7 @@ var elevators = new ElevatorService();
 elevators.Insert(new ElevatorsEntity { ElevatorNum = 1, ElevatorName = "East", StartFloor = 1, EndFloor = 20, Ip = "127.0.0.1" });
 elevators.Insert(new ElevatorsEntity { ElevatorNum = 2, ElevatorName = "West", StartFloor = -2, EndFloor = 12 });
 var devices = new EleDeviceService();
-devices.Insert(new EleDeviceEntity(1) { Mac = "00:11:22:33:44:55", DvcType = 1, Name = "controller" });
+devices.Insert(new EleDeviceEntity(1) { Mac = "00:11:22:33:44:55", DvcType = (int)EleDevicePortType.Controller, Name = "controller" });
 new EleConfigService().Insert(new EleConfigEntity("RpcEnabled", "true"));
 new EleOperationService().WriteOpSysLog("example", "elevators added", "admin");
 var records = new EleRecordService();
@@ -66,7 +68,7 @@ var cards = new EleCardService();
 foreach (string code in new[] { "1234ABCD", "5678EF01" })
 {
     var purview = new List<CardPurviewEntity> { new CardPurviewEntity { Elevator = 1, Floor = "5,8" }, new CardPurviewEntity { Elevator = 2, Floor = "1" } };
-    cards.InsertLib(new EleCardEntity { CardSnCode = code, UserName = "User " + code, InsideNumber = cards.GetHotelNumber(), CardStatus = 1, CardType = 1 }, purview, (c, p) =>
+    cards.InsertLib(new EleCardEntity { CardSnCode = code, UserName = "User " + code, InsideNumber = cards.GetHotelNumber(), CardStatus = (int)CardStatus.ENUM_STATUS_NORMAL, CardType = (int)CardType.ENUM_CARD_USER_TIME }, purview, (c, p) =>
     {
         if (!writer.InitCard(ref nb, ref err, false, out initSn)) return false;
         writer.ReadBuff1 = Encoding.ASCII.GetBytes($"inside {c.InsideNumber,-9}");

@@ -1,4 +1,5 @@
 using CommService;
+using CommService.Enums;
 using CommService.Models;
 using DbEntity;
 using DbEntity.Models;
@@ -31,9 +32,9 @@ namespace Tests
             Assert.Equal("A", eles.QueryFirst("10.0.0.1").ElevatorName);
 
             var dvcs = new EleDeviceService();
-            Assert.True(dvcs.Insert(new EleDeviceEntity(1) { Mac = "AA", DvcType = 1 }).Id > 0);
+            Assert.True(dvcs.Insert(new EleDeviceEntity(1) { Mac = "AA", DvcType = (int)EleDevicePortType.Controller }).Id > 0);
             Assert.Equal(0, dvcs.Insert(new EleDeviceEntity(1) { Mac = "AA" }).Id);
-            dvcs.Insert(new EleDeviceEntity(1) { Mac = "BB", DvcType = 7 });
+            dvcs.Insert(new EleDeviceEntity(1) { Mac = "BB", DvcType = (int)EleDevicePortType.Finger });
             Assert.Equal(2, dvcs.Query<EleDeviceEntity>(new EleDeviceEntity { EleNum = 1 }).Count);
             Assert.Equal("AA", Assert.Single(dvcs.QueryDevice<EleDeviceEntity>(new EleDeviceEntity { EleNum = 1 })).Mac);
             Assert.True(dvcs.UpdateKey("AA", "k1"));

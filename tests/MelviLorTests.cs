@@ -53,7 +53,7 @@ namespace Tests
         [Fact]
         public void InsertLibRollsBackWhenWriteFails()
         {
-            var card = new EleCardEntity { CardSnCode = "SN9", CardStatus = 1 };
+            var card = new EleCardEntity { CardSnCode = "SN9", CardStatus = (int)CardStatus.ENUM_STATUS_NORMAL };
             Assert.False(cards.InsertLib(card, new List<CardPurviewEntity> { new CardPurviewEntity { Elevator = 1 } }, (c, p) => false));
             Assert.Null(cards.QueryCard("SN9"));
             Assert.Empty(cards.QueryPurviews(new CardPurviewEntity { Elevator = 1 }));
